@@ -1,0 +1,169 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+
+/// <summary>
+/// Spawner variant driven by MovementSS.playerz: no track recycling, no timer or speed change, and
+/// groups spaced 1000 apart.
+/// </summary>
+public class ErunnerSS : MonoBehaviour
+{
+	
+	public GameObject oset1;
+	
+	public GameObject oset2;
+	
+	public GameObject oset3;
+	
+	public GameObject oset4;
+	
+	public GameObject oset5;
+	
+	public GameObject oset6;
+	
+	public GameObject oset7;
+	
+	public GameObject oset8;
+	
+	public GameObject oset9;
+	
+	public GameObject oset10;
+	
+	public object o;
+	
+	public object sTimer;
+	
+	/// <summary>
+	/// Static, so oz holds over between scenes until Start resets it to -1000.
+	/// </summary>
+	[NonSerialized]
+	public static int oz;
+	
+	[NonSerialized]
+	public static object de;
+	
+	public Vector3 obstacleposition;
+	
+	public virtual void Start()
+	{
+		// Cleared in Start because the static flag would otherwise still hold 1 from an earlier
+		// run.
+		de = 0;
+		Stats.level = 606;
+		Pcollision.health = 3;
+		oz = -1000;
+		obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
+		GameObject obstacleOBJ = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
+		Pcollision.scorex = 0;
+	}
+	
+	public virtual void OnTriggerEnter(Collider trigger)
+	{
+		if (trigger.gameObject.CompareTag("trackb"))
+		{
+			UnityEngine.Object.Destroy(trigger.gameObject);
+		}
+		if (trigger.gameObject.CompareTag("obstacle"))
+		{
+			UnityEngine.Object.Destroy(trigger.gameObject);
+		}
+		if (trigger.gameObject.CompareTag("obstacle2"))
+		{
+			UnityEngine.Object.Destroy(trigger.gameObject);
+		}
+		if (trigger.gameObject.CompareTag("shatter"))
+		{
+			UnityEngine.Object.Destroy(trigger.gameObject);
+		}
+		if (trigger.gameObject.CompareTag("oset"))
+		{
+			UnityEngine.Object.Destroy(trigger.gameObject);
+		}
+	}
+	
+	public virtual void Update()
+	{
+		GameObject oset210 = default(GameObject);
+		GameObject oset29 = default(GameObject);
+		GameObject oset38 = default(GameObject);
+		GameObject oset47 = default(GameObject);
+		GameObject oset56 = default(GameObject);
+		GameObject oset65 = default(GameObject);
+		GameObject oset74 = default(GameObject);
+		GameObject oset83 = default(GameObject);
+		GameObject oset92 = default(GameObject);
+		GameObject oset101 = default(GameObject);
+		// Spawns once the player is within 25 units of the last group. Example: oz -1000, playerz
+		// -980 gives -20, so the next group goes at -2000.
+		if (oz - MovementSS.playerz > -25)
+		{
+			oz -= ((int) 1000);
+			// Range(1, 11) excludes 11, so o is 1 to 10.
+			o = UnityEngine.Random.Range(1, 11);
+			Debug.Log("O" + o);
+			obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
+			if (RuntimeServices.EqualityOperator(o, ((int) 1)))
+			{
+				// Rotation comes from the oset1 prefab for groups 1 to 8 and from each group's own
+				// prefab for 9 and 10.
+				oset210 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 2)))
+			{
+				oset29 = (GameObject)UnityEngine.Object.Instantiate(oset2, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 3)))
+			{
+				oset38 = (GameObject)UnityEngine.Object.Instantiate(oset3, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 4)))
+			{
+				oset47 = (GameObject)UnityEngine.Object.Instantiate(oset4, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 5)))
+			{
+				oset56 = (GameObject)UnityEngine.Object.Instantiate(oset5, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 6)))
+			{
+				oset65 = (GameObject)UnityEngine.Object.Instantiate(oset6, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 7)))
+			{
+				oset74 = (GameObject)UnityEngine.Object.Instantiate(oset7, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 8)))
+			{
+				oset83 = (GameObject)UnityEngine.Object.Instantiate(oset8, obstacleposition, oset1.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 9)))
+			{
+				oset92 = (GameObject)UnityEngine.Object.Instantiate(oset9, obstacleposition, oset9.transform.rotation);
+			}
+			if (RuntimeServices.EqualityOperator(o, ((int) 10)))
+			{
+				oset101 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, oset10.transform.rotation);
+			}
+		}
+		// Only a group spawned this same frame is referenced here; earlier groups remain in the
+		// scene.
+		if (RuntimeServices.EqualityOperator(de, ((int) 1)))
+		{
+			UnityEngine.Object.Destroy(oset210);
+            UnityEngine.Object.Destroy(oset29);
+            UnityEngine.Object.Destroy(oset38);
+            UnityEngine.Object.Destroy(oset47);
+            UnityEngine.Object.Destroy(oset56);
+            UnityEngine.Object.Destroy(oset65);
+            UnityEngine.Object.Destroy(oset74);
+            UnityEngine.Object.Destroy(oset83);
+            UnityEngine.Object.Destroy(oset92);
+            UnityEngine.Object.Destroy(oset101);
+            UnityEngine.Object.Destroy(gameObject);
+			Loading.load = 1;
+			Debug.Log("Destroying");
+			Application.LoadLevel("Gameover");
+		}
+	}
+}
