@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -14,8 +13,9 @@ public abstract class Game
 	protected Game()
 	{
 		Player.prefs.Clear();
-		Player.Load("");
+		Player.buildScene = Scenes.Build;
 		Player.log = line => { };
+		Player.scene.Clear();
 		foreach (Type t in typeof(Shop).Assembly.GetTypes())
 		{
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -26,16 +26,10 @@ public abstract class Game
 
 	protected static float Pref(string key) { return PlayerPrefs.GetFloat(key); }
 
-	protected static void Frames(int n)
+	/// <summary>Typed commands, as the example host takes them.</summary>
+	protected static void Run(params string[] commands)
 	{
-		for (int i = 0; i < n; i++)
-			Player.Frame();
-	}
-
-	/// <summary>Taps the nth button drawn with that style in the last pass, and runs a frame.</summary>
-	protected static void Tap(string style, int nth = 1)
-	{
-		Player.Tap(Player.drawn.Where(d => d.kind == "Button" && d.style == style).ElementAt(nth - 1).rect.center);
-		Player.Frame();
+		foreach (string command in commands)
+			Host.Run(command);
 	}
 }

@@ -7,12 +7,10 @@ public class ShopTests : Game
 	public void BuysAnItemOnlyWhenTheCoinsSuffice()
 	{
 		PlayerPrefs.SetFloat("money", 3000);
-		new GameObject("Shop").AddComponent<Shop>();
-		Frames(1);
-		Tap("buy", 1);
+		Run("load Shop", "frames 1", "tap buy");
 		Assert.Equal(2000, Pref("money"));
 		Assert.Equal(1, Pref("add1health"));
-		Tap("buy", 5);
+		Run("tap buy 5");
 		Assert.Equal(2000, Pref("money"));
 		Assert.Equal(0, Pref("Repair"));
 	}
