@@ -306,9 +306,9 @@ public class Levelcomplete : MonoBehaviour
 		}
 		if (Stats.level == 21)
 		{
-			// Boss rows pay 20000 and do not add to levelscomplete. Their best score is stored
-			// under the Boss1score to Boss5score keys, not under the level key checked here.
-			if (PlayerPrefs.GetFloat("level21score") == 0)
+			// Boss rows pay 20000 and do not add to levelscomplete. Like the race rows, the check
+			// reads the Boss1score to Boss5score key that is written just below.
+			if (PlayerPrefs.GetFloat("Boss1score") == 0)
 			{
 				PlayerPrefs.SetFloat("money", PlayerPrefs.GetFloat("money") + 20000);
 			}
@@ -319,7 +319,7 @@ public class Levelcomplete : MonoBehaviour
 		}
 		if (Stats.level == 22)
 		{
-			if (PlayerPrefs.GetFloat("level22score") == 0)
+			if (PlayerPrefs.GetFloat("Boss2score") == 0)
 			{
 				PlayerPrefs.SetFloat("money", PlayerPrefs.GetFloat("money") + 20000);
 			}
@@ -330,7 +330,7 @@ public class Levelcomplete : MonoBehaviour
 		}
 		if (Stats.level == 23)
 		{
-			if (PlayerPrefs.GetFloat("level23score") == 0)
+			if (PlayerPrefs.GetFloat("Boss3score") == 0)
 			{
 				PlayerPrefs.SetFloat("money", PlayerPrefs.GetFloat("money") + 20000);
 			}
@@ -341,7 +341,7 @@ public class Levelcomplete : MonoBehaviour
 		}
 		if (Stats.level == 24)
 		{
-			if (PlayerPrefs.GetFloat("level24score") == 0)
+			if (PlayerPrefs.GetFloat("Boss4score") == 0)
 			{
 				PlayerPrefs.SetFloat("money", PlayerPrefs.GetFloat("money") + 20000);
 			}
@@ -352,7 +352,7 @@ public class Levelcomplete : MonoBehaviour
 		}
 		if (Stats.level == 25)
 		{
-			if (PlayerPrefs.GetFloat("level25score") == 0)
+			if (PlayerPrefs.GetFloat("Boss5score") == 0)
 			{
 				PlayerPrefs.SetFloat("money", PlayerPrefs.GetFloat("money") + 20000);
 			}
