@@ -203,11 +203,11 @@ public class Erunner : MonoBehaviour
 					oset101 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, transform.rotation);
 				}
 			}
-			// Speed grows by 0.002 per tick until it reaches at least 0.21, at most one step past
-			// it.
-			if (Movement.moveSpeed < ((float) 0.21f))
+			// The kept speed, which Pcollision hands to Movement every unboosted frame, grows by
+			// 0.002 per tick until it reaches at least 0.21, at most one step past it.
+			if (Pcollision.speed < ((float) 0.21f))
 			{
-				Movement.moveSpeed += ((float) 0.002f);
+				Pcollision.speed += ((float) 0.002f);
 			}
 			// Timer resets whether or not a group was spawned, so speed still rises when the
 			// player is far from the last group.

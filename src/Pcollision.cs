@@ -49,7 +49,7 @@ public class Pcollision : MonoBehaviour {
 
 						// If a stored power-up count is positive, the run starts paused with the
 						// power-up flag set.
-						if(PlayerPrefs.GetFloat("add1health")>0||PlayerPrefs.GetFloat("scorepickup")>0||PlayerPrefs.GetFloat("add1health")>0)
+						if(PlayerPrefs.GetFloat("add1health")>0||PlayerPrefs.GetFloat("scorepickup")>0||PlayerPrefs.GetFloat("add2health")>0)
 						{
 							gamescreengui.p = 1;
 							gamescreengui.pu = 1;
@@ -219,7 +219,7 @@ public class Pcollision : MonoBehaviour {
 		{
 				Destroy (trigger.gameObject);
 				money+=1;
-				Movement.score += 100;
+				score += 100;
 		}
 			
 	}

@@ -224,7 +224,7 @@ GUI.Label(new Rect(h4x,y,hsize,hsize),"  ",health);
 if(Pcollision.health>4){
 GUI.Label(new Rect(h5x,y,hsize,hsize),"  ",health);
 }
-if(Emovement.eT==1){
+if(Emovement.eTimer==1){
 	GUI.Label(new Rect(0,Screen.height/15.36f,Screen.width,Screen.height/25.6f)," ",ee);
 }
 
