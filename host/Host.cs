@@ -17,7 +17,11 @@ public static class Host
 		Player.Load("Splash");
 		string line;
 		while (!Player.quit && (line = Console.ReadLine()) != null)
-			Run(line);
+		{
+			// A command that fails, a script's exception included, is printed and the game goes on, as in Unity.
+			try { Run(line); }
+			catch (Exception e) { Console.WriteLine("error " + e.Message); }
+		}
 	}
 
 	/// <summary>Carries out one typed command.</summary>
