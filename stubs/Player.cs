@@ -38,14 +38,15 @@ namespace UnityEngine
 		/// <summary>Calls the script method of that name, public or private, if the component has one.</summary>
 		public static void Send(Component c, string method, params object[] args)
 		{
+			if (!(c is MonoBehaviour))
+				return;
 			Type type = c.GetType();
 			if (!methods.TryGetValue((type, method), out MethodInfo m))
 				methods[(type, method)] = m = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (c is MonoBehaviour && m != null)
-			{
-				try { m.Invoke(c, m.GetParameters().Length == 0 ? null : args); }
-				catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-			}
+			if (m == null)
+				return;
+			try { m.Invoke(c, m.GetParameters().Length == 0 ? null : args); }
+			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
 		}
 
 		/// <summary>Sends the message to every script of the object.</summary>
