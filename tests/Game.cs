@@ -35,6 +35,17 @@ public abstract class Game
 	protected static GameObject Find(string name) { return Player.scene.FirstOrDefault(o => o.name == name); }
 	protected static string Wears(string name) { return Find(name).GetComponent<Renderer>().material.textures["_MainTex"].name; }
 
+	/// <summary>The first ship, as the Ship spawner places it.</summary>
+	protected static GameObject Ship { get { return Find("ship1(Clone)"); } }
+
+	/// <summary>Puts the ship at that z and runs the two frames in which every script sees it there.</summary>
+	protected static void MoveShipTo(float z)
+	{
+		Vector3 p = Ship.transform.position;
+		Ship.transform.position = new Vector3(p.x, p.y, z);
+		Run("frames 2");
+	}
+
 	/// <summary>The texts drawn with that style in the last pass.</summary>
 	protected static string[] Texts(string style) { return Player.drawn.Where(d => d.style == style).Select(d => d.text).ToArray(); }
 	protected static bool Button(string style) { return Player.drawn.Any(d => d.kind == "Button" && d.style == style); }

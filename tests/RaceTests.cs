@@ -3,15 +3,7 @@ using Xunit;
 
 public class RaceTests : Game
 {
-	static GameObject Ship { get { return Find("ship1(Clone)"); } }
 	static float X { get { return Ship.transform.position.x; } }
-
-	static void MoveShipTo(float z)
-	{
-		Vector3 p = Ship.transform.position;
-		Ship.transform.position = new Vector3(p.x, p.y, z);
-		Run("frames 2");
-	}
 
 	[Fact]
 	public void TheShipRunsTowardMinusZWithTheCameraAheadAndTheScoreGrows()

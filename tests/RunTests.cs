@@ -3,8 +3,6 @@ using Xunit;
 
 public class RunTests : Game
 {
-	static GameObject Ship { get { return Find("ship1(Clone)"); } }
-
 	[Fact]
 	public void TheBossDropsObstaclesTakesRamsAndLeavesAFinish()
 	{
@@ -84,14 +82,12 @@ public class RunTests : Game
 		Assert.Equal(24 - 10 * 0.35f, Ship.transform.position.z, 3);
 		Assert.Equal(3, Pcollision.health);
 		Assert.Empty(Texts("ee"));
-		Ship.transform.position = new Vector3(0, 0.2f, Find("Emovement").transform.position.z - 3.5f);
-		Run("frames 2");
+		MoveShipTo(Find("Emovement").transform.position.z - 3.5f);
 		Assert.Null(Find("Emovement"));
 		Assert.Equal(2, Pcollision.health);
 		Assert.Single(Texts("ee"));
 		Assert.Equal(-1000, ErunnerSS.oz);
-		Ship.transform.position = new Vector3(0, 0.2f, -980);
-		Run("frames 2");
+		MoveShipTo(-980);
 		Assert.Equal(-2000, ErunnerSS.oz);
 		Assert.Contains(Player.scene, o => o.name.StartsWith("oset") && o.transform.position.z == -2000);
 	}
