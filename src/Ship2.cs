@@ -55,7 +55,7 @@ public class Ship2 : MonoBehaviour {
 				}
 			}
 		
-			if (PlayerPrefs.GetFloat ("Ship2") == 1 && PlayerPrefs.GetFloat("Ship2tex") != 1) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
+			if (PlayerPrefs.GetFloat ("Ship2") == 1 && (PlayerPrefs.GetFloat("Ship2tex") != 1 || PlayerPrefs.GetFloat("Ship") != 2)) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
 					PlayerPrefs.SetFloat ("Ship2tex", 1);
 					PlayerPrefs.SetFloat ("Ship", 2);
 			}
@@ -77,8 +77,8 @@ public class Ship2 : MonoBehaviour {
 			}
 		
 			// Equip only appears when the scheme is owned and not already the current one for ship
-			// 2.
-			if (PlayerPrefs.GetFloat ("Ship2tex2") > 0 && PlayerPrefs.GetFloat("Ship2tex") != 2) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
+			// 2, or when another ship is played.
+			if (PlayerPrefs.GetFloat ("Ship2tex2") > 0 && (PlayerPrefs.GetFloat("Ship2tex") != 2 || PlayerPrefs.GetFloat("Ship") != 2)) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
 					PlayerPrefs.SetFloat ("Ship2tex", 2);
 					PlayerPrefs.SetFloat ("Ship", 2);
 			}
@@ -96,7 +96,7 @@ public class Ship2 : MonoBehaviour {
 				}
 			}
 		
-			if (PlayerPrefs.GetFloat ("Ship2tex3") > 0 && PlayerPrefs.GetFloat("Ship2tex") != 3) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
+			if (PlayerPrefs.GetFloat ("Ship2tex3") > 0 && (PlayerPrefs.GetFloat("Ship2tex") != 3 || PlayerPrefs.GetFloat("Ship") != 2)) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
 					PlayerPrefs.SetFloat ("Ship2tex", 3);
 					PlayerPrefs.SetFloat ("Ship", 2);
 			}

@@ -72,7 +72,7 @@ public class Ship3 : MonoBehaviour {
 		// exactly 1.
 		if(PlayerPrefs.GetFloat("Ship3")==1)
 		{
-		if(PlayerPrefs.GetFloat("Ship3tex")==1)
+		if(PlayerPrefs.GetFloat("Ship3tex")==1 && PlayerPrefs.GetFloat("Ship")==3)
 		{
 		}
 		else
@@ -109,8 +109,8 @@ public class Ship3 : MonoBehaviour {
 				}
 			}
 		}
-		// No select button is drawn when this skin is already in use.
-		if(PlayerPrefs.GetFloat("Ship3tex2")>0 && PlayerPrefs.GetFloat("Ship3tex")==2)
+		// No select button is drawn when this skin is already in use on the played ship.
+		if(PlayerPrefs.GetFloat("Ship3tex2")>0 && PlayerPrefs.GetFloat("Ship3tex")==2 && PlayerPrefs.GetFloat("Ship")==3)
 		{
 
 		}
@@ -141,7 +141,7 @@ public class Ship3 : MonoBehaviour {
 				}
 			}
 		}
-		if(PlayerPrefs.GetFloat("Ship3tex3")>0 && PlayerPrefs.GetFloat("Ship3tex")==3)
+		if(PlayerPrefs.GetFloat("Ship3tex3")>0 && PlayerPrefs.GetFloat("Ship3tex")==3 && PlayerPrefs.GetFloat("Ship")==3)
 		{
 
 		}

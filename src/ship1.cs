@@ -46,9 +46,9 @@ public class Ship1 : MonoBehaviour {
 	void OnGUI () {
 		GUI.Label (new Rect(0, Screen.height/38.4f, Screen.width, Screen.height/19.2f), "", title);
 
-		// Unlike the scheme-2 and scheme-3 branches, this equip check ignores the saved "Ship"
-		// value.
-		if (tex == 1 && PlayerPrefs.GetFloat("Ship1tex") != 1) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
+		// Equip shows while this scheme is not ship 1's saved one or the saved "Ship" is another
+		// ship.
+		if (tex == 1 && (PlayerPrefs.GetFloat("Ship1tex") != 1 || PlayerPrefs.GetFloat("Ship") != 1)) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
 			PlayerPrefs.SetFloat("Ship1tex", 1);
 			PlayerPrefs.SetFloat("Ship", 1);
 		}
@@ -72,7 +72,7 @@ public class Ship1 : MonoBehaviour {
 		
 			// Once owned, the price label and buy button are gone and this equip button takes
 			// their place in the same row.
-			if (PlayerPrefs.GetFloat ("Ship1tex2") > 0 && PlayerPrefs.GetFloat("Ship1tex") != 2) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
+			if (PlayerPrefs.GetFloat ("Ship1tex2") > 0 && (PlayerPrefs.GetFloat("Ship1tex") != 2 || PlayerPrefs.GetFloat("Ship") != 1)) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
 					PlayerPrefs.SetFloat ("Ship1tex", 2);
 					PlayerPrefs.SetFloat ("Ship", 1);
 			}
@@ -92,7 +92,7 @@ public class Ship1 : MonoBehaviour {
 				}
 			}
 		
-			if (PlayerPrefs.GetFloat ("Ship1tex3") > 0 && PlayerPrefs.GetFloat("Ship1tex") != 3) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
+			if (PlayerPrefs.GetFloat ("Ship1tex3") > 0 && (PlayerPrefs.GetFloat("Ship1tex") != 3 || PlayerPrefs.GetFloat("Ship") != 1)) if (GUI.Button (new Rect ((Screen.width / 3.72f), (Screen.height / 1.83f), (Screen.width/2.16f), (buysize / 2)), " ", select)) {
 					PlayerPrefs.SetFloat ("Ship1tex", 3);
 					PlayerPrefs.SetFloat ("Ship", 1);
 			}

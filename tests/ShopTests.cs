@@ -44,6 +44,9 @@ public class ShipShopTests : Game
 		Assert.Equal("texture13", Wears("ShipShop"));
 		Run("tap tex1", "frames 1", "tap select");
 		Assert.Equal((1, 1), (Pref("Ship1tex"), Pref("Ship")));
+		Set("money", 20000);
+		Run("tap next", "tap buy", "tap back", "tap select");
+		Assert.Equal((1, 1, 1), (Pref("Ship1tex"), Pref("Ship"), Pref("Ship2")));
 		Run("tap tex2", "frames 1", "tap select");
 		Assert.Equal(2, Pref("Ship1tex"));
 	}
@@ -68,6 +71,10 @@ public class ShipShopTests : Game
 			Run("tap tex1", "frames 1", "tap select");
 			Assert.Equal(1, Pref(ship + "tex"));
 		}
+		Run("load Ship2", "frames 1", "tap select");
+		Assert.Equal(2, Pref("Ship"));
+		Run("tap next", "tap select");
+		Assert.Equal(3, Pref("Ship"));
 	}
 
 	[Fact]
