@@ -46,6 +46,7 @@ public class Pcollision : MonoBehaviour {
 
 			x=1;
 						score = 0;
+						scorex = 0;
 
 						// If a stored power-up count is positive, the run starts paused with the
 						// power-up flag set.
