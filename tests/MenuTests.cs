@@ -127,11 +127,12 @@ public class MenuTests : Game
 	[Fact]
 	public void StatsErasesSavedProgress()
 	{
-		foreach (string key in new[] { "level3score", "Boss2score", "erunnerscore", "money", "Repair", "Ship2", "Ship", "volume" })
+		string[] progress = { "level3score", "Boss2score", "erunnerscore", "money", "Repair", "Ship2", "Ship", "volume" };
+		foreach (string key in progress)
 			Set(key, 5);
 		Set("Ship3tex", 3);
 		Run("load Homescreen", "add Stats");
-		foreach (string key in new[] { "level3score", "Boss2score", "erunnerscore", "money", "Repair", "Ship2", "Ship", "volume" })
+		foreach (string key in progress)
 			Assert.Equal(0, Pref(key));
 		Assert.Equal(1, Pref("Ship3tex"));
 	}

@@ -104,17 +104,20 @@ public class RunTests : Game
 			Assert.Equal((0, 0, 0f), (gamescreengui.p, gamescreengui.pu, Pref(item)));
 		}
 		Assert.Equal((6, 1f), (Pcollision.health, Pcollision.scorex));
-		Run("frames 1");
-		float score = Pcollision.score;
-		Run("frames 10");
-		Assert.Equal(13, Pcollision.score - score, 3);
+		Assert.Equal(13, ScoreOfTenFrames(), 3);
 		Set("add1health", 1);
 		Run("load Level2", "frames 1", "tap skip");
 		Assert.Equal((0, 0, 1f), (gamescreengui.p, gamescreengui.pu, Pref("add1health")));
+		Assert.Equal(3, ScoreOfTenFrames(), 3);
+	}
+
+	/// <summary>What ten frames add to the score, after the first unpaused frame that still adds x = 1.</summary>
+	static float ScoreOfTenFrames()
+	{
 		Run("frames 1");
-		score = Pcollision.score;
+		float score = Pcollision.score;
 		Run("frames 10");
-		Assert.Equal(3, Pcollision.score - score, 3);
+		return Pcollision.score - score;
 	}
 
 	[Fact]
