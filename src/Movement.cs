@@ -330,7 +330,7 @@ public class Movement : MonoBehaviour
 				{
 					// A leftward screen swipe (start x greater than end x) sets l, which moves the
 					// player toward +x; the world x axis runs opposite to screen x.
-					if (startposition.x - endposition.x > 0)
+					if (startposition.x - endposition.x > 0 && r == 0 && l == 0)
 					{
 						if (startposition.y - endposition.y < startposition.x - endposition.x)
 						{
@@ -344,7 +344,7 @@ public class Movement : MonoBehaviour
 							}
 						}
 					}
-					if (startposition.x - endposition.x < 0)
+					if (startposition.x - endposition.x < 0 && r == 0 && l == 0)
 					{
 						if (startposition.y - endposition.y < endposition.x - startposition.x)
 						{

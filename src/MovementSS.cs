@@ -218,7 +218,7 @@ public class MovementSS : MonoBehaviour {
 				// Screen y grows upward, so start.y minus end.y above 10 is a downward drag. That
 				// triggers the same hop as UpArrow, but for 0.5 s.
 				if (touch.phase == TouchPhase.Ended) {
-					if (startposition.x - endposition.x > 0)
+					if (startposition.x - endposition.x > 0 && r == 0 && l == 0)
 						if (startposition.y - endposition.y < startposition.x - endposition.x) //left swipe
 						{
 							if (GetComponent<Rigidbody>().position.x == 0)
@@ -226,7 +226,7 @@ public class MovementSS : MonoBehaviour {
 							if (GetComponent<Rigidbody>().position.x < -0.0f)
 								l = -1;
 						}
-					if (startposition.x - endposition.x < 0)
+					if (startposition.x - endposition.x < 0 && r == 0 && l == 0)
 						if (startposition.y - endposition.y < endposition.x - startposition.x) { //right swipe
 							Debug.Log ("position set6");
 							if (GetComponent<Rigidbody>().position.x == 0)

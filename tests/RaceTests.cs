@@ -36,6 +36,11 @@ public class RaceTests : Game
 		Assert.Equal(-0.66f, X);
 		Run("swipe 700 900 300 900", "frames 5");
 		Assert.Equal(0, X);
+		foreach (string level in new[] { "Level1", "Boss1" })
+		{
+			Run("load " + level, "frames 1", "key RightArrow", "swipe 700 900 300 900", "frames 5");
+			Assert.Equal(-0.66f, X);
+		}
 	}
 
 	[Fact]
