@@ -39,8 +39,9 @@ public class Home : MonoBehaviour {
 		score.fontSize=(int)(Screen.width/19.6f);
 		scoress.fontSize=(int)(Screen.width/19.6f);
 
-		// A zero level1score is taken as a first launch, and sound is turned on by default.
-		if(PlayerPrefs.GetFloat("level1score")==0){
+		// A zero level1score with no saved volume is taken as a first launch, and sound is turned
+		// on by default.
+		if(PlayerPrefs.GetFloat("level1score")==0 && !PlayerPrefs.HasKey("volume")){
 			PlayerPrefs.SetFloat("volume",1);
 			v=1;
 		}

@@ -88,6 +88,7 @@ namespace UnityEngine
 	{
 		public static float GetFloat(string key) { return Player.prefs.TryGetValue(key, out float v) ? v : 0; }
 		public static void SetFloat(string key, float value) { Player.prefs[key] = value; }
+		public static bool HasKey(string key) { return Player.prefs.ContainsKey(key); }
 	}
 
 	public static class Application

@@ -55,6 +55,8 @@ public class MenuTests : Game
 		Run("tap v0", "frames 1");
 		Assert.Equal(0, Pref("volume"));
 		Assert.False(Button("v1"));
+		Run("load Homescreen", "frames 1");
+		Assert.Equal(0, Pref("volume"));
 	}
 
 	[Fact]
