@@ -37,6 +37,7 @@ public class Ship2 : MonoBehaviour {
 		// Cast needed because Screen.width/21.6f is a float; 1080 gives 50.
 		moneyn.fontSize = (int)(Screen.width/21.6f);
 		tex = 1;
+		Ship2P.tex = 0;
 	}
 
 	void OnGUI () {

@@ -23,8 +23,8 @@ public class Ship3 : MonoBehaviour {
 	public float bsize;
 	public float shipsize;
 	/// <summary>
-	/// Static, so ShipShop reads it to paint the model. Start resets it to 1 each time this page
-	/// loads.
+	/// Static, so ShipShop reads it to paint the model. Start resets it to 1, and the picker's
+	/// Ship3P.tex to 0, each time this page loads.
 	/// </summary>
 	public static float tex;
 
@@ -39,6 +39,7 @@ public class Ship3 : MonoBehaviour {
 		shipsize = Screen.width/1.44f;
 		moneyn.fontSize = (int)(Screen.width/21.6f);
 		tex=1;
+		Ship3P.tex=0;
 	}
 	
 	

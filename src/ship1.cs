@@ -41,6 +41,8 @@ public class Ship1 : MonoBehaviour {
 		moneyn.fontSize = Screen.width/18;
 
 		tex = 1;
+		// The picker's index outlives its page; cleared so the preview shows this page's skin.
+		Ship1P.tex = 0;
 	}
 
 	void OnGUI () {

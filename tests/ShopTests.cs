@@ -101,6 +101,8 @@ public class ShipShopTests : Game
 			Run("add " + page, "frames 1", "tap tex3", "frames 1", "tap select", "frames 1");
 			Assert.Equal((3, float.Parse(n), 0), (Pref("Ship" + n + "tex"), Pref("Ship"), Pref("money")));
 			Assert.False(Button("select"));
+			Run("load " + (n == "1" ? "ShipShop" : "Ship" + n), "frames 1", "tap tex2", "frames 1");
+			Assert.Equal("texture" + n + "2", Wears("ShipShop"));
 		}
 	}
 
