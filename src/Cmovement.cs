@@ -13,15 +13,11 @@ public class Cmovement : MonoBehaviour
 
 	public virtual void Update()
 	{
-		{
-			Vector3 local = transform.position;
-			float tmp0;
-			// Keeps the camera a fixed 2.15 units ahead of the player on z every frame; only z is
-			// driven, x and y stay as placed.
-			local.z = tmp0 = Movement.playerz + 2.15f;
-			Vector3 tmp1;
-			transform.position = tmp1 = local;
-		}
+		Vector3 position = transform.position;
+		// Keeps the camera a fixed 2.15 units ahead of the player on z every frame; only z is
+		// driven, x and y stay as placed.
+		position.z = Movement.playerz + 2.15f;
+		transform.position = position;
 	}
 
 	public virtual void Main()

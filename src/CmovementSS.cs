@@ -19,14 +19,9 @@ public class CmovementSS : MonoBehaviour
 		// Resets the shared player z the camera follows, so a scene load does not inherit the
 		// previous run's value.
 		MovementSS.playerz = 24.4f;
-		int tmp0 = 0;
-		{
-			Quaternion local = transform.rotation;
-			float tmp1;
-			local.x = tmp1 = tmp0;
-			Quaternion tmp2;
-			transform.rotation = tmp2 = local;
-		}
+		Quaternion rotation = transform.rotation;
+		rotation.x = 0;
+		transform.rotation = rotation;
 		// Starts the shake swinging in the positive direction; r and l are mutually exclusive
 		// direction flags.
 		r = 1;
@@ -41,23 +36,15 @@ public class CmovementSS : MonoBehaviour
 		// slightly.
 		if (Pcollision.boostTimer <= 0)
 		{
-			{
-				Vector3 local = transform.position;
-				float tmp3;
-				local.z = tmp3 = MovementSS.playerz + 2.15f;
-				Vector3 tmp4;
-				transform.position = tmp4 = local;
-			}
+			Vector3 position = transform.position;
+			position.z = MovementSS.playerz + 2.15f;
+			transform.position = position;
 		}
 		else
 		{
-			{
-				Vector3 local0 = transform.position;
-				float tmp7;
-				local0.z = tmp7 = MovementSS.playerz + 2.3f;
-				Vector3 tmp8;
-				transform.position = tmp8 = local0;
-			}
+			Vector3 position = transform.position;
+			position.z = MovementSS.playerz + 2.3f;
+			transform.position = position;
 		}
 		if (shake == 1)
 		{
@@ -77,39 +64,24 @@ public class CmovementSS : MonoBehaviour
 			// keep the offsets small.
 			if (r == 1)
 			{
-				float value = transform.rotation.x + 0.02f;
-				{
-					Quaternion local1 = transform.rotation;
-					float tmp9;
-					local1.x = tmp9 = value;
-					Quaternion tmp10;
-					transform.rotation = tmp10 = local1;
-				}
+				Quaternion rotation = transform.rotation;
+				rotation.x += 0.02f;
+				transform.rotation = rotation;
 			}
 			if (l == 1)
 			{
-				float value0 = transform.rotation.x - 0.02f;
-				{
-					Quaternion local2 = transform.rotation;
-					float tmp11;
-					local2.x = tmp11 = value0;
-					Quaternion tmp12;
-					transform.rotation = tmp12 = local2;
-				}
+				Quaternion rotation = transform.rotation;
+				rotation.x -= 0.02f;
+				transform.rotation = rotation;
 			}
 			// The shake lasts shaketimer frames, not seconds: 30 from a hit gives about 29 frames
 			// of swing before x is reset to 0.
 			if (shaketimer <= 1)
 			{
 				shake = 0;
-				int tmp13 = 0;
-				{
-					Quaternion local3 = transform.rotation;
-					float tmp14;
-					local3.x = tmp14 = tmp13;
-					Quaternion tmp15;
-					transform.rotation = tmp15 = local3;
-				}
+				Quaternion rotation = transform.rotation;
+				rotation.x = 0;
+				transform.rotation = rotation;
 			}
 			else
 			{

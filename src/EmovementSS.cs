@@ -140,34 +140,34 @@ public class EmovementSS : MonoBehaviour
 					r = UnityEngine.Random.Range(0, 7);
 					if (r <= 1)
 					{
-						GameObject gameobject = (GameObject)Instantiate(obs1, obstacleposition, obs1.transform.rotation);
+						Instantiate(obs1, obstacleposition, obs1.transform.rotation);
 					}
 					if (r == 2)
 					{
-						GameObject gameobject0 = (GameObject)Instantiate(obs2, obstacleposition, obs2.transform.rotation);
+						Instantiate(obs2, obstacleposition, obs2.transform.rotation);
 					}
 					if (r == 3)
 					{
-						GameObject gameobject1 = (GameObject)Instantiate(obs3, obstacleposition, obs3.transform.rotation);
+						Instantiate(obs3, obstacleposition, obs3.transform.rotation);
 					}
 					if (r == 4)
 					{
-						GameObject gameobject2 = (GameObject)Instantiate(obs4, obstacleposition, obs4.transform.rotation);
+						Instantiate(obs4, obstacleposition, obs4.transform.rotation);
 					}
 					if (r == 5)
 					{
-						GameObject gameobject3 = (GameObject)Instantiate(obs1, obstaclelposition, obs4.transform.rotation);
+						Instantiate(obs1, obstaclelposition, obs4.transform.rotation);
 					}
 					if (r >= 6)
 					{
-						GameObject gameobject4 = (GameObject)Instantiate(obs1, obstaclerposition, obs4.transform.rotation);
+						Instantiate(obs1, obstaclerposition, obs4.transform.rotation);
 					}
 					obstimer = 150;
 				}
 				else if (c == 1)
 				{
 					c = 0;
-					GameObject gameobject5 = (GameObject)Instantiate(tboost, boostposition, tboost.transform.rotation);
+					Instantiate(tboost, boostposition, tboost.transform.rotation);
 				}
 			}
 			if (h == 1)
@@ -183,12 +183,12 @@ public class EmovementSS : MonoBehaviour
 			if (health < 1)
 			{
 				Destroy(gameObject);
-				GameObject gameobject6 = (GameObject)Instantiate(dest, destposition, tboost.transform.rotation);
+				Instantiate(dest, destposition, tboost.transform.rotation);
 				// Levels 21 to 25 are the only ones where killing the boss spawns a finish and
 				// where hits drop health pickups.
 				if (Stats.level > 20 && Stats.level < 26)
 				{
-					GameObject gameobject7 = (GameObject)Instantiate(finish, finishposition, finish.transform.rotation);
+					Instantiate(finish, finishposition, finish.transform.rotation);
 				}
 			}
 		}
@@ -205,7 +205,7 @@ public class EmovementSS : MonoBehaviour
 			MovementSS.moveSpeed = 0.5f;
 			if (Stats.level > 20 && Stats.level < 26)
 			{
-				GameObject gameobject = (GameObject)Instantiate(healthp, healthposition, healthp.transform.rotation);
+				Instantiate(healthp, healthposition, healthp.transform.rotation);
 			}
 			// Starts a 30-frame camera shake read by CmovementSS.
 			CmovementSS.shaketimer = 30;

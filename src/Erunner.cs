@@ -86,7 +86,7 @@ public class Erunner : MonoBehaviour
 		track3.transform.Rotate(((float) 270), ((float) 0), ((float) 0));
 		oz = -500;
 		obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
-		GameObject obstacleOBJ = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
+		UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
 		// Seconds between spawn checks and speed increases.
 		oTimer = 40;
 		Pcollision.scorex = 0;
@@ -141,16 +141,16 @@ public class Erunner : MonoBehaviour
 		}
 		// These locals are recreated each frame, so at most the group spawned in this same frame
 		// is referenced when de is 1.
-		GameObject oset210 = default(GameObject);
-		GameObject oset29 = default(GameObject);
-		GameObject oset38 = default(GameObject);
-		GameObject oset47 = default(GameObject);
-		GameObject oset56 = default(GameObject);
-		GameObject oset65 = default(GameObject);
-		GameObject oset74 = default(GameObject);
-		GameObject oset83 = default(GameObject);
-		GameObject oset92 = default(GameObject);
-		GameObject oset101 = default(GameObject);
+		GameObject group1 = null;
+		GameObject group2 = null;
+		GameObject group3 = null;
+		GameObject group4 = null;
+		GameObject group5 = null;
+		GameObject group6 = null;
+		GameObject group7 = null;
+		GameObject group8 = null;
+		GameObject group9 = null;
+		GameObject group10 = null;
 		if (oTimer <= 0)
 		{
 			// A new group is added only once the player is within 500 units of the last one.
@@ -164,43 +164,43 @@ public class Erunner : MonoBehaviour
 				obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
 				if (RuntimeServices.EqualityOperator(o, ((int) 1)))
 				{
-					oset210 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
+					group1 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 2)))
 				{
-					oset29 = (GameObject)UnityEngine.Object.Instantiate(oset2, obstacleposition, transform.rotation);
+					group2 = (GameObject)UnityEngine.Object.Instantiate(oset2, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 3)))
 				{
-					oset38 = (GameObject)UnityEngine.Object.Instantiate(oset3, obstacleposition, transform.rotation);
+					group3 = (GameObject)UnityEngine.Object.Instantiate(oset3, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 4)))
 				{
-					oset47 = (GameObject)UnityEngine.Object.Instantiate(oset4, obstacleposition, transform.rotation);
+					group4 = (GameObject)UnityEngine.Object.Instantiate(oset4, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 5)))
 				{
-					oset56 = (GameObject)UnityEngine.Object.Instantiate(oset5, obstacleposition, transform.rotation);
+					group5 = (GameObject)UnityEngine.Object.Instantiate(oset5, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 6)))
 				{
-					oset65 = (GameObject)UnityEngine.Object.Instantiate(oset6, obstacleposition, transform.rotation);
+					group6 = (GameObject)UnityEngine.Object.Instantiate(oset6, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 7)))
 				{
-					oset74 = (GameObject)UnityEngine.Object.Instantiate(oset7, obstacleposition, transform.rotation);
+					group7 = (GameObject)UnityEngine.Object.Instantiate(oset7, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 8)))
 				{
-					oset83 = (GameObject)UnityEngine.Object.Instantiate(oset8, obstacleposition, transform.rotation);
+					group8 = (GameObject)UnityEngine.Object.Instantiate(oset8, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 9)))
 				{
-					oset92 = (GameObject)UnityEngine.Object.Instantiate(oset9, obstacleposition, transform.rotation);
+					group9 = (GameObject)UnityEngine.Object.Instantiate(oset9, obstacleposition, transform.rotation);
 				}
 				if (RuntimeServices.EqualityOperator(o, ((int) 10)))
 				{
-					oset101 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, transform.rotation);
+					group10 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, transform.rotation);
 				}
 			}
 			// The kept speed, which Pcollision hands to Movement every unboosted frame, grows by
@@ -215,16 +215,16 @@ public class Erunner : MonoBehaviour
 		}
 		if (RuntimeServices.EqualityOperator(de, ((int) 1)))
 		{
-			UnityEngine.Object.Destroy(oset210);
-            UnityEngine.Object.Destroy(oset29);
-            UnityEngine.Object.Destroy(oset38);
-            UnityEngine.Object.Destroy(oset47);
-            UnityEngine.Object.Destroy(oset56);
-            UnityEngine.Object.Destroy(oset65);
-            UnityEngine.Object.Destroy(oset74);
-            UnityEngine.Object.Destroy(oset83);
-            UnityEngine.Object.Destroy(oset92);
-            UnityEngine.Object.Destroy(oset101);
+			UnityEngine.Object.Destroy(group1);
+            UnityEngine.Object.Destroy(group2);
+            UnityEngine.Object.Destroy(group3);
+            UnityEngine.Object.Destroy(group4);
+            UnityEngine.Object.Destroy(group5);
+            UnityEngine.Object.Destroy(group6);
+            UnityEngine.Object.Destroy(group7);
+            UnityEngine.Object.Destroy(group8);
+            UnityEngine.Object.Destroy(group9);
+            UnityEngine.Object.Destroy(group10);
             UnityEngine.Object.Destroy(gameObject);
 			// Loading.load is set before the scene change so the next scene can see that a load
 			// was requested.

@@ -54,7 +54,7 @@ public class ErunnerSS : MonoBehaviour
 		Pcollision.health = 3;
 		oz = -1000;
 		obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
-		GameObject obstacleOBJ = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
+		UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
 		Pcollision.scorex = 0;
 	}
 	
@@ -84,16 +84,16 @@ public class ErunnerSS : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		GameObject oset210 = default(GameObject);
-		GameObject oset29 = default(GameObject);
-		GameObject oset38 = default(GameObject);
-		GameObject oset47 = default(GameObject);
-		GameObject oset56 = default(GameObject);
-		GameObject oset65 = default(GameObject);
-		GameObject oset74 = default(GameObject);
-		GameObject oset83 = default(GameObject);
-		GameObject oset92 = default(GameObject);
-		GameObject oset101 = default(GameObject);
+		GameObject group1 = null;
+		GameObject group2 = null;
+		GameObject group3 = null;
+		GameObject group4 = null;
+		GameObject group5 = null;
+		GameObject group6 = null;
+		GameObject group7 = null;
+		GameObject group8 = null;
+		GameObject group9 = null;
+		GameObject group10 = null;
 		// Spawns once the player is within 25 units of the last group. Example: oz -1000, playerz
 		// -980 gives -20, so the next group goes at -2000.
 		if (oz - MovementSS.playerz > -25)
@@ -107,59 +107,59 @@ public class ErunnerSS : MonoBehaviour
 			{
 				// Rotation comes from the oset1 prefab for groups 1 to 8 and from each group's own
 				// prefab for 9 and 10.
-				oset210 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, oset1.transform.rotation);
+				group1 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 2)))
 			{
-				oset29 = (GameObject)UnityEngine.Object.Instantiate(oset2, obstacleposition, oset1.transform.rotation);
+				group2 = (GameObject)UnityEngine.Object.Instantiate(oset2, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 3)))
 			{
-				oset38 = (GameObject)UnityEngine.Object.Instantiate(oset3, obstacleposition, oset1.transform.rotation);
+				group3 = (GameObject)UnityEngine.Object.Instantiate(oset3, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 4)))
 			{
-				oset47 = (GameObject)UnityEngine.Object.Instantiate(oset4, obstacleposition, oset1.transform.rotation);
+				group4 = (GameObject)UnityEngine.Object.Instantiate(oset4, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 5)))
 			{
-				oset56 = (GameObject)UnityEngine.Object.Instantiate(oset5, obstacleposition, oset1.transform.rotation);
+				group5 = (GameObject)UnityEngine.Object.Instantiate(oset5, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 6)))
 			{
-				oset65 = (GameObject)UnityEngine.Object.Instantiate(oset6, obstacleposition, oset1.transform.rotation);
+				group6 = (GameObject)UnityEngine.Object.Instantiate(oset6, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 7)))
 			{
-				oset74 = (GameObject)UnityEngine.Object.Instantiate(oset7, obstacleposition, oset1.transform.rotation);
+				group7 = (GameObject)UnityEngine.Object.Instantiate(oset7, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 8)))
 			{
-				oset83 = (GameObject)UnityEngine.Object.Instantiate(oset8, obstacleposition, oset1.transform.rotation);
+				group8 = (GameObject)UnityEngine.Object.Instantiate(oset8, obstacleposition, oset1.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 9)))
 			{
-				oset92 = (GameObject)UnityEngine.Object.Instantiate(oset9, obstacleposition, oset9.transform.rotation);
+				group9 = (GameObject)UnityEngine.Object.Instantiate(oset9, obstacleposition, oset9.transform.rotation);
 			}
 			if (RuntimeServices.EqualityOperator(o, ((int) 10)))
 			{
-				oset101 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, oset10.transform.rotation);
+				group10 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, oset10.transform.rotation);
 			}
 		}
 		// Only a group spawned this same frame is referenced here; earlier groups remain in the
 		// scene.
 		if (RuntimeServices.EqualityOperator(de, ((int) 1)))
 		{
-			UnityEngine.Object.Destroy(oset210);
-            UnityEngine.Object.Destroy(oset29);
-            UnityEngine.Object.Destroy(oset38);
-            UnityEngine.Object.Destroy(oset47);
-            UnityEngine.Object.Destroy(oset56);
-            UnityEngine.Object.Destroy(oset65);
-            UnityEngine.Object.Destroy(oset74);
-            UnityEngine.Object.Destroy(oset83);
-            UnityEngine.Object.Destroy(oset92);
-            UnityEngine.Object.Destroy(oset101);
+			UnityEngine.Object.Destroy(group1);
+            UnityEngine.Object.Destroy(group2);
+            UnityEngine.Object.Destroy(group3);
+            UnityEngine.Object.Destroy(group4);
+            UnityEngine.Object.Destroy(group5);
+            UnityEngine.Object.Destroy(group6);
+            UnityEngine.Object.Destroy(group7);
+            UnityEngine.Object.Destroy(group8);
+            UnityEngine.Object.Destroy(group9);
+            UnityEngine.Object.Destroy(group10);
             UnityEngine.Object.Destroy(gameObject);
 			Loading.load = 1;
 			Debug.Log("Destroying");

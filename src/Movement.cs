@@ -253,16 +253,11 @@ public class Movement : MonoBehaviour
 						if (PlayerPrefs.GetFloat("Shield2") > 0)
 						{
 							ishield2 = (GameObject)Instantiate(shield2pf, GetComponent<Rigidbody>().position, transform.rotation);
-							int tmp0 = 0;
-							{
-								// Zeroes the shield's quaternion x component so it stands upright
-								// regardless of the player's tilt.
-								Quaternion local = ishield2.transform.rotation;
-								float tmp1;
-								local.x = tmp1 = tmp0;
-								Quaternion tmp2;
-								ishield2.transform.rotation = tmp2 = local;
-							}
+							// Zeroes the shield's quaternion x component so it stands upright
+							// regardless of the player's tilt.
+							Quaternion rotation = ishield2.transform.rotation;
+							rotation.x = 0;
+							ishield2.transform.rotation = rotation;
 							PlayerPrefs.SetFloat("Shield2", PlayerPrefs.GetFloat("Shield2") - 1);
 							shield2 = 1;
 							shield2timer = 15;
@@ -292,14 +287,9 @@ public class Movement : MonoBehaviour
 									if (PlayerPrefs.GetFloat("Shield2") > 0)
 									{
 										ishield2 = (GameObject)Instantiate(shield2pf, GetComponent<Rigidbody>().position, transform.rotation);
-										int tmp3 = 0;
-										{
-											Quaternion local0 = ishield2.transform.rotation;
-											float tmp4;
-											local0.x = tmp4 = tmp3;
-											Quaternion tmp5;
-											ishield2.transform.rotation = tmp5 = local0;
-										}
+										Quaternion rotation = ishield2.transform.rotation;
+										rotation.x = 0;
+										ishield2.transform.rotation = rotation;
 										PlayerPrefs.SetFloat("Shield2", PlayerPrefs.GetFloat("Shield2") - 1);
 										shield2 = 1;
 										shield2timer = 15;
@@ -310,11 +300,8 @@ public class Movement : MonoBehaviour
 					}
 				}
 			}
-			int i = 0;
-			Touch[] touches = Input.touches;
-			for (; i < touches.Length; i += 1)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch = touches[i];
 				// Swipes track one shared start and end position, so with several touches the last
 				// touch to move overwrites the others.
 				if (touch.phase == TouchPhase.Began)
@@ -376,94 +363,54 @@ public class Movement : MonoBehaviour
 			// = -1 from 0.66 to 0, l = 1 from 0 to 0.66, l = -1 from -0.66 to 0.
 			if (r == 1)
 			{
-				float value = GetComponent<Rigidbody>().transform.position.x - 0.15f;
-				{
-					Vector3 local1 = GetComponent<Rigidbody>().transform.position;
-					float tmp6;
-					local1.x = tmp6 = value;
-					Vector3 tmp7;
-					GetComponent<Rigidbody>().transform.position = tmp7 = local1;
-				}
+				Vector3 position = GetComponent<Rigidbody>().transform.position;
+				position.x -= 0.15f;
+				GetComponent<Rigidbody>().transform.position = position;
 				if (GetComponent<Rigidbody>().transform.position.x <= -0.66f)
 				{
 					r = 0;
-					float value0 = -0.66f;
-					{
-						Vector3 local2 = GetComponent<Rigidbody>().transform.position;
-						float tmp8;
-						local2.x = tmp8 = value0;
-						Vector3 tmp9;
-						GetComponent<Rigidbody>().transform.position = tmp9 = local2;
-					}
+					position = GetComponent<Rigidbody>().transform.position;
+					position.x = -0.66f;
+					GetComponent<Rigidbody>().transform.position = position;
 				}
 			}
 			if (r == -1)
 			{
-				float value1 = GetComponent<Rigidbody>().transform.position.x - 0.15f;
-				{
-					Vector3 local3 = GetComponent<Rigidbody>().transform.position;
-					float tmp10;
-					local3.x = tmp10 = value1;
-					Vector3 tmp11;
-					GetComponent<Rigidbody>().transform.position = tmp11 = local3;
-				}
+				Vector3 position = GetComponent<Rigidbody>().transform.position;
+				position.x -= 0.15f;
+				GetComponent<Rigidbody>().transform.position = position;
 				if (GetComponent<Rigidbody>().transform.position.x <= 0)
 				{
 					r = 0;
-					int tmp12 = 0;
-					{
-						Vector3 local4 = GetComponent<Rigidbody>().transform.position;
-						float tmp13;
-						local4.x = tmp13 = tmp12;
-						Vector3 tmp14;
-						GetComponent<Rigidbody>().transform.position = tmp14 = local4;
-					}
+					position = GetComponent<Rigidbody>().transform.position;
+					position.x = 0;
+					GetComponent<Rigidbody>().transform.position = position;
 				}
 			}
 			if (l == 1)
 			{
-				float value2 = GetComponent<Rigidbody>().transform.position.x + 0.15f;
-				{
-					Vector3 local5 = GetComponent<Rigidbody>().transform.position;
-					float tmp15;
-					local5.x = tmp15 = value2;
-					Vector3 tmp16;
-					GetComponent<Rigidbody>().transform.position = tmp16 = local5;
-				}
+				Vector3 position = GetComponent<Rigidbody>().transform.position;
+				position.x += 0.15f;
+				GetComponent<Rigidbody>().transform.position = position;
 				if (GetComponent<Rigidbody>().transform.position.x >= 0.66f)
 				{
 					l = 0;
-					float value3 = 0.66f;
-					{
-						Vector3 local6 = GetComponent<Rigidbody>().transform.position;
-						float tmp17;
-						local6.x = tmp17 = value3;
-						Vector3 tmp18;
-						GetComponent<Rigidbody>().transform.position = tmp18 = local6;
-					}
+					position = GetComponent<Rigidbody>().transform.position;
+					position.x = 0.66f;
+					GetComponent<Rigidbody>().transform.position = position;
 				}
 			}
 			if (l == -1)
 			{
-				float value4 = GetComponent<Rigidbody>().transform.position.x + 0.15f;
-				{
-					Vector3 local7 = GetComponent<Rigidbody>().transform.position;
-					float tmp19;
-					local7.x = tmp19 = value4;
-					Vector3 tmp20;
-					GetComponent<Rigidbody>().transform.position = tmp20 = local7;
-				}
+				Vector3 position = GetComponent<Rigidbody>().transform.position;
+				position.x += 0.15f;
+				GetComponent<Rigidbody>().transform.position = position;
 				if (GetComponent<Rigidbody>().transform.position.x >= 0)
 				{
 					l = 0;
-					int tmp21 = 0;
-					{
-						Vector3 local8 = GetComponent<Rigidbody>().transform.position;
-						float tmp22;
-						local8.x = tmp22 = tmp21;
-						Vector3 tmp23;
-						GetComponent<Rigidbody>().transform.position = tmp23 = local8;
-					}
+					position = GetComponent<Rigidbody>().transform.position;
+					position.x = 0;
+					GetComponent<Rigidbody>().transform.position = position;
 				}
 			}
 		}

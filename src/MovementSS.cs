@@ -164,11 +164,10 @@ public class MovementSS : MonoBehaviour {
 				if(PlayerPrefs.GetFloat ("Shield2")>0)
 				{
 						ishield2 = Instantiate (shield2pf, GetComponent<Rigidbody>().position, transform.rotation) as GameObject;
-						int spbRot = 0;
-						Quaternion spbSpin = ishield2.transform.rotation;
+						Quaternion rotation = ishield2.transform.rotation;
 						// Writes a raw quaternion component, not an angle in degrees.
-						spbSpin.x = spbRot;
-						ishield2.transform.rotation = spbSpin;
+						rotation.x = 0;
+						ishield2.transform.rotation = rotation;
 						PlayerPrefs.SetFloat ("Shield2", (PlayerPrefs.GetFloat("Shield2") - 1));
 						shield2=1;
 						shield2timer=15;
@@ -196,10 +195,9 @@ public class MovementSS : MonoBehaviour {
 						if (shield2 == 0)
 						if (PlayerPrefs.GetFloat ("Shield2") > 0) {
 								ishield2 = Instantiate (shield2pf, GetComponent<Rigidbody>().position, transform.rotation) as GameObject;
-								int spbRot = 0;
-								Quaternion spbSpin = ishield2.transform.rotation;
-								spbSpin.x = spbRot;
-								ishield2.transform.rotation = spbSpin;
+								Quaternion rotation = ishield2.transform.rotation;
+								rotation.x = 0;
+								ishield2.transform.rotation = rotation;
 								PlayerPrefs.SetFloat ("Shield2", (PlayerPrefs.GetFloat ("Shield2") - 1));
 								shield2 = 1;
 								shield2timer = 15;

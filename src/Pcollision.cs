@@ -65,10 +65,9 @@ public class Pcollision : MonoBehaviour {
 				Destroy (trigger.gameObject);
 
 				GameObject inshatter1 = Instantiate (shatter1, trigger.transform.position, transform.rotation) as GameObject;
-				int spbRot = 0;
-				Quaternion spbSpin = inshatter1.transform.rotation;
-				spbSpin.x = spbRot;
-				inshatter1.transform.rotation = spbSpin;
+				Quaternion rotation = inshatter1.transform.rotation;
+				rotation.x = 0;
+				inshatter1.transform.rotation = rotation;
 
 				// A hit costs health only when neither shield is active. An extra shield absorbs
 				// the hit and is consumed; health never drops below zero here.
@@ -92,10 +91,9 @@ public class Pcollision : MonoBehaviour {
 				Destroy (trigger.gameObject);
 				Handheld.Vibrate ();
 				GameObject inshatter2 = Instantiate (shatter2, trigger.transform.position, transform.rotation) as GameObject;
-				int spbRot = 0;
-				Quaternion spbSpin = inshatter2.transform.rotation;
-				spbSpin.x = spbRot;
-				inshatter2.transform.rotation = spbSpin;
+				Quaternion rotation = inshatter2.transform.rotation;
+				rotation.x = 0;
+				inshatter2.transform.rotation = rotation;
 
 				if(s==0)
 				{
@@ -122,16 +120,14 @@ public class Pcollision : MonoBehaviour {
 				Destroy (trigger.gameObject);
 
 				GameObject einshatter = Instantiate (eshatter, trigger.transform.position, transform.rotation) as GameObject;
-				int spbRot = 0;
-				Quaternion spbSpin = einshatter.transform.rotation;
-				spbSpin.x = spbRot;
-				einshatter.transform.rotation = spbSpin;
+				Quaternion rotation = einshatter.transform.rotation;
+				rotation.x = 0;
+				einshatter.transform.rotation = rotation;
 
 				// Writes a raw quaternion component, not 180 degrees.
-				int spbRot2 = 180;
-				Quaternion spbSpin2 = einshatter.transform.rotation;
-				spbSpin2.z = spbRot2;
-				einshatter.transform.rotation = spbSpin2;
+				rotation = einshatter.transform.rotation;
+				rotation.z = 180;
+				einshatter.transform.rotation = rotation;
 
 				score += 1000;
 				

@@ -14,10 +14,9 @@ public class Rotate : MonoBehaviour {
 
 		// Wraps back to z = 0 after passing -24, so the object loops endlessly.
 		if(transform.position.z < -24) {
-			int spbz = 0;
-			Vector3 spb = transform.position;
-			spb.z = spbz;
-			transform.position = spb;
+			Vector3 position = transform.position;
+			position.z = 0;
+			transform.position = position;
 		}
 	}
 }
