@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 
@@ -15,7 +14,7 @@ public class Destroy : MonoBehaviour
 	/// </summary>
 	public virtual void LateUpdate()
 	{
-		if (RuntimeServices.EqualityOperator(Erunner.de, ((int) 1)))
+		if (Erunner.de == 1)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}

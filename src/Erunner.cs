@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 
@@ -36,7 +35,7 @@ public class Erunner : MonoBehaviour
 	
 	public GameObject oset10;
 	
-	public object o;
+	public int o;
 
     /// <summary>
     /// z of the most recently spawned obstacle group; it only decreases, in steps of 500.
@@ -47,7 +46,7 @@ public class Erunner : MonoBehaviour
 	/// Set to 1 from outside to end the run; Update then clears up and loads the game-over scene.
 	/// </summary>
 	[NonSerialized]
-	public static object de;
+	public static int de;
 	
 	public float oTimer;
 	
@@ -162,43 +161,43 @@ public class Erunner : MonoBehaviour
 				o = UnityEngine.Random.Range(1, 11);
 				Debug.Log("O" + o);
 				obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
-				if (RuntimeServices.EqualityOperator(o, ((int) 1)))
+				if (o == 1)
 				{
 					group1 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 2)))
+				if (o == 2)
 				{
 					group2 = (GameObject)UnityEngine.Object.Instantiate(oset2, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 3)))
+				if (o == 3)
 				{
 					group3 = (GameObject)UnityEngine.Object.Instantiate(oset3, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 4)))
+				if (o == 4)
 				{
 					group4 = (GameObject)UnityEngine.Object.Instantiate(oset4, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 5)))
+				if (o == 5)
 				{
 					group5 = (GameObject)UnityEngine.Object.Instantiate(oset5, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 6)))
+				if (o == 6)
 				{
 					group6 = (GameObject)UnityEngine.Object.Instantiate(oset6, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 7)))
+				if (o == 7)
 				{
 					group7 = (GameObject)UnityEngine.Object.Instantiate(oset7, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 8)))
+				if (o == 8)
 				{
 					group8 = (GameObject)UnityEngine.Object.Instantiate(oset8, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 9)))
+				if (o == 9)
 				{
 					group9 = (GameObject)UnityEngine.Object.Instantiate(oset9, obstacleposition, transform.rotation);
 				}
-				if (RuntimeServices.EqualityOperator(o, ((int) 10)))
+				if (o == 10)
 				{
 					group10 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, transform.rotation);
 				}
@@ -213,7 +212,7 @@ public class Erunner : MonoBehaviour
 			// player is far from the last group.
 			oTimer = 40;
 		}
-		if (RuntimeServices.EqualityOperator(de, ((int) 1)))
+		if (de == 1)
 		{
 			UnityEngine.Object.Destroy(group1);
             UnityEngine.Object.Destroy(group2);

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 
@@ -30,7 +29,7 @@ public class ErunnerSS : MonoBehaviour
 	
 	public GameObject oset10;
 	
-	public object o;
+	public int o;
 	
 	public object sTimer;
 	
@@ -41,7 +40,7 @@ public class ErunnerSS : MonoBehaviour
 	public static int oz;
 	
 	[NonSerialized]
-	public static object de;
+	public static int de;
 	
 	public Vector3 obstacleposition;
 	
@@ -103,52 +102,52 @@ public class ErunnerSS : MonoBehaviour
 			o = UnityEngine.Random.Range(1, 11);
 			Debug.Log("O" + o);
 			obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
-			if (RuntimeServices.EqualityOperator(o, ((int) 1)))
+			if (o == 1)
 			{
 				// Rotation comes from the oset1 prefab for groups 1 to 8 and from each group's own
 				// prefab for 9 and 10.
 				group1 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 2)))
+			if (o == 2)
 			{
 				group2 = (GameObject)UnityEngine.Object.Instantiate(oset2, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 3)))
+			if (o == 3)
 			{
 				group3 = (GameObject)UnityEngine.Object.Instantiate(oset3, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 4)))
+			if (o == 4)
 			{
 				group4 = (GameObject)UnityEngine.Object.Instantiate(oset4, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 5)))
+			if (o == 5)
 			{
 				group5 = (GameObject)UnityEngine.Object.Instantiate(oset5, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 6)))
+			if (o == 6)
 			{
 				group6 = (GameObject)UnityEngine.Object.Instantiate(oset6, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 7)))
+			if (o == 7)
 			{
 				group7 = (GameObject)UnityEngine.Object.Instantiate(oset7, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 8)))
+			if (o == 8)
 			{
 				group8 = (GameObject)UnityEngine.Object.Instantiate(oset8, obstacleposition, oset1.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 9)))
+			if (o == 9)
 			{
 				group9 = (GameObject)UnityEngine.Object.Instantiate(oset9, obstacleposition, oset9.transform.rotation);
 			}
-			if (RuntimeServices.EqualityOperator(o, ((int) 10)))
+			if (o == 10)
 			{
 				group10 = (GameObject)UnityEngine.Object.Instantiate(oset10, obstacleposition, oset10.transform.rotation);
 			}
 		}
 		// Only a group spawned this same frame is referenced here; earlier groups remain in the
 		// scene.
-		if (RuntimeServices.EqualityOperator(de, ((int) 1)))
+		if (de == 1)
 		{
 			UnityEngine.Object.Destroy(group1);
             UnityEngine.Object.Destroy(group2);

@@ -11,7 +11,7 @@ public class testscript : MonoBehaviour {
 	void Update () {
 
 		// The object is removed once Erunner.de is 1. Update checks this every frame.
-		if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Erunner.de, ((int) 1)))
+		if(Erunner.de == 1)
 		{
 		Destroy(this.gameObject);
 		}
