@@ -58,27 +58,27 @@ public class Audio : MonoBehaviour
 			{
 				// Button size is based on Screen.width for both dimensions, so it stays square on
 				// any aspect ratio.
-				if (GUI.Button(new Rect((Screen.width / 1.2f), (Screen.height / 19.2f), (Screen.width / 10.8f), (Screen.width / 10.8f)), @" ", v0))
+				if (GUI.Button(new Rect((Screen.width / 1.2f), (Screen.height / 19.2f), (Screen.width / 10.8f), (Screen.width / 10.8f)), " ", v0))
 				{
 					// v is set to 1 here, so the v == 1 block below is also checked in the same
 					// OnGUI call.
 					v = 1;
-					PlayerPrefs.SetFloat("volume", ((float) 1));
+					PlayerPrefs.SetFloat("volume", 1);
 					GetComponent<AudioSource>().Play();
 				}
 			}
 			if (v == 1)
 			{
-				if (GUI.Button(new Rect((Screen.width / 1.2f), (Screen.height / 19.2f), (Screen.width / 10.8f), (Screen.width / 10.8f)), @" ", v0))
+				if (GUI.Button(new Rect((Screen.width / 1.2f), (Screen.height / 19.2f), (Screen.width / 10.8f), (Screen.width / 10.8f)), " ", v0))
 				{
 					v = 0;
-					PlayerPrefs.SetFloat("volume", ((float) 0));
+					PlayerPrefs.SetFloat("volume", 0);
 					GetComponent<AudioSource>().Stop();
 				}
-				if (GUI.Button(new Rect((Screen.width / 1.09f), (Screen.height / 19.2f), (Screen.width / 10.8f), (Screen.width / 10.8f)), @" ", v1))
+				if (GUI.Button(new Rect((Screen.width / 1.09f), (Screen.height / 19.2f), (Screen.width / 10.8f), (Screen.width / 10.8f)), " ", v1))
 				{
 					v = 0;
-					PlayerPrefs.SetFloat("volume", ((float) 0));
+					PlayerPrefs.SetFloat("volume", 0);
 					GetComponent<AudioSource>().Stop();
 				}
 			}

@@ -27,7 +27,7 @@ public class Destroy : MonoBehaviour
 			{
 				// Objects more than 100 units in +z from the player have been passed, since the
 				// run moves toward -z.
-				if (transform.position.z - ((int) 100) > MovementSS.playerz)
+				if (transform.position.z - 100 > MovementSS.playerz)
 				{
 					UnityEngine.Object.Destroy(gameObject);
 				}
@@ -35,7 +35,7 @@ public class Destroy : MonoBehaviour
 		}
 		else
 		{
-			if (transform.position.z - ((int) 100) > Movement.playerz)
+			if (transform.position.z - 100 > Movement.playerz)
 			{
 				UnityEngine.Object.Destroy(gameObject);
 			}

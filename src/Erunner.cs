@@ -75,16 +75,16 @@ public class Erunner : MonoBehaviour
 		// The prefab field is overwritten with its instance, so later moves in OnTriggerEnter act
 		// on the scene copies.
 		track1 = (GameObject)UnityEngine.Object.Instantiate(track1, track1position, transform.rotation);
-		track1.transform.Rotate(((float) 270), ((float) 0), ((float) 0));
+		track1.transform.Rotate(270, 0, 0);
 		track2position = new Vector3(0, 0, -50);
 		track2 = (GameObject)UnityEngine.Object.Instantiate(track2, track2position, transform.rotation);
-		track2.transform.Rotate(((float) 270), ((float) 0), ((float) 0));
+		track2.transform.Rotate(270, 0, 0);
 		// Pieces start at z 0, -50 and -100, laid toward -z.
 		track3position = new Vector3(0, 0, -100);
 		track3 = (GameObject)UnityEngine.Object.Instantiate(track3, track3position, transform.rotation);
-		track3.transform.Rotate(((float) 270), ((float) 0), ((float) 0));
+		track3.transform.Rotate(270, 0, 0);
 		oz = -500;
-		obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
+		obstacleposition = new Vector3(0, 0.175f, oz);
 		UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
 		// Seconds between spawn checks and speed increases.
 		oTimer = 40;
@@ -156,11 +156,11 @@ public class Erunner : MonoBehaviour
 			// Example: oz -500, playerz -10 gives -490, so the next group goes at -1000.
 			if (oz - Movement.playerz >= -500)
 			{
-				oz -= ((int) 500);
+				oz -= 500;
 				// Range(1, 11) excludes 11, so o is 1 to 10, one value per oset prefab.
 				o = UnityEngine.Random.Range(1, 11);
 				Debug.Log("O" + o);
-				obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
+				obstacleposition = new Vector3(0, 0.175f, oz);
 				if (o == 1)
 				{
 					group1 = (GameObject)UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
@@ -204,9 +204,9 @@ public class Erunner : MonoBehaviour
 			}
 			// The kept speed, which Pcollision hands to Movement every unboosted frame, grows by
 			// 0.002 per tick until it reaches at least 0.21, at most one step past it.
-			if (Pcollision.speed < ((float) 0.21f))
+			if (Pcollision.speed < 0.21f)
 			{
-				Pcollision.speed += ((float) 0.002f);
+				Pcollision.speed += 0.002f;
 			}
 			// Timer resets whether or not a group was spawned, so speed still rises when the
 			// player is far from the last group.

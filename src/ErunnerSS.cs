@@ -52,7 +52,7 @@ public class ErunnerSS : MonoBehaviour
 		Stats.level = 606;
 		Pcollision.health = 3;
 		oz = -1000;
-		obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
+		obstacleposition = new Vector3(0, 0.175f, oz);
 		UnityEngine.Object.Instantiate(oset1, obstacleposition, transform.rotation);
 		Pcollision.scorex = 0;
 	}
@@ -97,11 +97,11 @@ public class ErunnerSS : MonoBehaviour
 		// -980 gives -20, so the next group goes at -2000.
 		if (oz - MovementSS.playerz > -25)
 		{
-			oz -= ((int) 1000);
+			oz -= 1000;
 			// Range(1, 11) excludes 11, so o is 1 to 10.
 			o = UnityEngine.Random.Range(1, 11);
 			Debug.Log("O" + o);
-			obstacleposition = new Vector3(0, ((float) 0.175f), ((float) oz));
+			obstacleposition = new Vector3(0, 0.175f, oz);
 			if (o == 1)
 			{
 				// Rotation comes from the oset1 prefab for groups 1 to 8 and from each group's own

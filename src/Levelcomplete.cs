@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using UnityEngine;
 
 [Serializable]
@@ -376,110 +375,110 @@ public class Levelcomplete : MonoBehaviour
 		GUI.Label(new Rect(Screen.width / 4.2f, Screen.height / 7.68f, scorew, scoreh), "Score  ", score);
 		// Rounded the same way as the stored best, so the two numbers shown agree when this run
 		// set the record.
-		GUI.Label(new Rect(scorex, Screen.height / 7.68f, scorew, scoreh), new StringBuilder(" ").Append(Mathf.Round(Pcollision.score)).ToString(), scoren);
+		GUI.Label(new Rect(scorex, Screen.height / 7.68f, scorew, scoreh), " " + Mathf.Round(Pcollision.score), scoren);
 		GUI.Label(new Rect(Screen.width / 5, hscorey, scorew, scoreh), "Highscore  ", score);
 		// Shows the best that Start has just written, so a new record appears at once on this
 		// screen.
 		if (Stats.level == 1)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level1score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level1score"), scoren);
 		}
 		if (Stats.level == 2)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level2score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level2score"), scoren);
 		}
 		if (Stats.level == 3)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level3score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level3score"), scoren);
 		}
 		if (Stats.level == 4)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level4score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level4score"), scoren);
 		}
 		if (Stats.level == 5)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level5score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level5score"), scoren);
 		}
 		if (Stats.level == 6)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level6score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level6score"), scoren);
 		}
 		if (Stats.level == 7)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level7score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level7score"), scoren);
 		}
 		if (Stats.level == 8)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level8score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level8score"), scoren);
 		}
 		if (Stats.level == 9)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level9score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level9score"), scoren);
 		}
 		if (Stats.level == 10)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level10score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level10score"), scoren);
 		}
 		if (Stats.level == 11)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level11score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level11score"), scoren);
 		}
 		if (Stats.level == 12)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level12score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level12score"), scoren);
 		}
 		if (Stats.level == 13)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level13score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level13score"), scoren);
 		}
 		if (Stats.level == 14)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level14score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level14score"), scoren);
 		}
 		if (Stats.level == 15)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level15score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level15score"), scoren);
 		}
 		if (Stats.level == 16)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level16score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level16score"), scoren);
 		}
 		if (Stats.level == 17)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level17score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level17score"), scoren);
 		}
 		if (Stats.level == 18)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level18score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level18score"), scoren);
 		}
 		if (Stats.level == 19)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level19score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level19score"), scoren);
 		}
 		if (Stats.level == 20)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("level20score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("level20score"), scoren);
 		}
 		// Boss levels 21 to 25 read their best from the Boss keys, matching where Start stores it.
 		if (Stats.level == 21)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("Boss1score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("Boss1score"), scoren);
 		}
 		if (Stats.level == 22)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("Boss2score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("Boss2score"), scoren);
 		}
 		if (Stats.level == 23)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("Boss3score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("Boss3score"), scoren);
 		}
 		if (Stats.level == 24)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("Boss4score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("Boss4score"), scoren);
 		}
 		if (Stats.level == 25)
 		{
-			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), new StringBuilder(" ").Append(PlayerPrefs.GetFloat("Boss5score")).ToString(), scoren);
+			GUI.Label(new Rect(scorex, hscorey, scorew, scoreh), " " + PlayerPrefs.GetFloat("Boss5score"), scoren);
 		}
 		// The width and height are both scaled from the screen width, so the button keeps its
 		// shape on any aspect ratio. Only its position follows the height.
