@@ -19,8 +19,4 @@ public class Cmovement : MonoBehaviour
 		position.z = Movement.playerz + 2.15f;
 		transform.position = position;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

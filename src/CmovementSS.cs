@@ -90,8 +90,4 @@ public class CmovementSS : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

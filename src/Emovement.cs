@@ -79,8 +79,4 @@ public class Emovement : MonoBehaviour
 			Gameover.e = 1;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

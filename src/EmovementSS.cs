@@ -212,8 +212,4 @@ public class EmovementSS : MonoBehaviour
 			CmovementSS.shake = 1;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

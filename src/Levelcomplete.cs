@@ -28,10 +28,6 @@ public class Levelcomplete : MonoBehaviour
 
 	public float hscorey;
 
-	public Levelcomplete()
-	{
-	}
-
 	/// <summary>
 	/// Runs once when this screen starts, so rewards and the best score are written once per visit.
 	/// Every value is kept in PlayerPrefs as a float, including counters.
@@ -733,9 +729,5 @@ public class Levelcomplete : MonoBehaviour
 			Application.LoadLevel("Homescreen");
 			Loading.load = 1;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -26,8 +26,4 @@ public class Loading : MonoBehaviour
 			GUI.Label(new Rect(Screen.width / 1.55f, Screen.height / 38.4f, Screen.width / 5.4f, Screen.width / 10.8f), "Loading...", lstyle);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -425,8 +425,4 @@ public class Movement : MonoBehaviour
 		gamescreengui.p = 1;
 		Debug.Log("paused");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class Sheild : MonoBehaviour {
 
-	public Sheild(){}
-
 	void Start ()
 	{ }
 
